@@ -1,0 +1,4 @@
+/// <summary>
+/// The player's lap counter; it counts exactly as LapCounterAI does.
+/// </summary>
+public class LapCounter : LapCounterAI {}

@@ -1,0 +1,81 @@
+// Stands in for Unity's engine: components, behaviours and scripts with their coroutines.
+using System.Collections;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+        public Transform transform => gameObject.transform;
+        public string tag => gameObject.tag;
+        public Rigidbody rigidbody => GetComponent<Rigidbody>();
+        public Camera camera => GetComponent<Camera>();
+        public Collider collider => GetComponent<Collider>();
+
+        /// <summary>Unity 4's obsolete shortcut to the active state of the component's object.</summary>
+        public bool active
+        {
+            get => gameObject.activeSelf;
+            set => gameObject.SetActive(value);
+        }
+
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+
+        internal virtual Component CloneFor() => (Component)MemberwiseClone();
+    }
+
+    public class Behaviour : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool awoken, started;
+
+        internal override Component CloneFor()
+        {
+            MonoBehaviour copy = (MonoBehaviour)base.CloneFor();
+            copy.awoken = copy.started = false;
+            return copy;
+        }
+
+        /// <summary>Runs the routine up to its first wait; the host resumes it once the wait is over.</summary>
+        public void StartCoroutine(IEnumerator routine)
+        {
+            Coroutine coroutine = new Coroutine(routine);
+            Host.coroutines.Add(coroutine);
+            coroutine.Step();
+        }
+
+        public void StopCoroutine(IEnumerator routine) => Host.coroutines.RemoveAll(c => c.routine == routine);
+
+        /// <summary>Stops only the coroutines started by name, and none are started so here.</summary>
+        public void StopCoroutine(string methodName)
+        {
+        }
+    }
+
+    internal class Coroutine
+    {
+        internal readonly IEnumerator routine;
+        internal float resumeAt;
+
+        internal Coroutine(IEnumerator routine) => this.routine = routine;
+
+        internal void Step()
+        {
+            if (routine.MoveNext())
+                resumeAt = Time.timeSinceLevelLoad + ((WaitForSeconds)routine.Current).seconds;
+            else
+                Host.coroutines.Remove(this);
+        }
+    }
+
+    public class WaitForSeconds
+    {
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds) => this.seconds = seconds;
+    }
+}
