@@ -131,7 +131,7 @@ public class LapsBanger : MonoBehaviour {
 			car6sector2 = false;
 		}
 		
-		// Cars 7 to 10 follow the same pattern; cars 11 and 12 have fields but are not checked.
+		// Cars 7 to 12 follow the same pattern.
 		if(other.gameObject.tag == "car7")
 		{
 			if(car7sector1 == true)
@@ -195,6 +195,38 @@ public class LapsBanger : MonoBehaviour {
 		{
 			car10sector1 = false;
 			car10sector2 = false;
+		}
+		if(other.gameObject.tag == "car11")
+		{
+			if(car11sector1 == true)
+			{
+				if(car11sector2 == true)
+				{
+					car11finishline = true;
+					car11lap = car11lap + 1;
+				}
+			}
+		}
+		if(car11finishline == true)
+		{
+			car11sector1 = false;
+			car11sector2 = false;
+		}
+		if(other.gameObject.tag == "car12")
+		{
+			if(car12sector1 == true)
+			{
+				if(car12sector2 == true)
+				{
+					car12finishline = true;
+					car12lap = car12lap + 1;
+				}
+			}
+		}
+		if(car12finishline == true)
+		{
+			car12sector1 = false;
+			car12sector2 = false;
 		}
 	}
 	

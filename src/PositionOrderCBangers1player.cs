@@ -99,8 +99,8 @@ public class PositionOrderCBangers1player: MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Shows only the marker that matches positionP1; a value outside 1 to 12 turns none on. The
-	/// two-second wait comes after the last step, so nothing here hides the marker again.
+	/// Shows only the marker that matches positionP1; a value outside 1 to 12 turns none on. After
+	/// two seconds the markers are hidden again.
 	/// </summary>
 	private IEnumerator resetback(){
 		if (positionP1 == 1){
@@ -128,6 +128,7 @@ public class PositionOrderCBangers1player: MonoBehaviour {
 		if (positionP1 == 12){
 			pos12.active = true;}
 		yield return new WaitForSeconds(2);
+		StartCoroutine (positionsoff());
 	}
 
 	public void Update() {

@@ -73,8 +73,8 @@ public class PositionOrderCStockCar1player: MonoBehaviour {
 		bungaldistance = Bungal.GetComponent<AIcarBanger>().distance;
 		
 		
-		// player1distance and player2realdistance are never refreshed here, so they keep the
-		// values set in the Inspector and take part in the ranking with them.
+		player1distance = player1.GetComponent<PlayerCarFOne>().distance;
+		player2realdistance = player2real.GetComponent<PlayerCarFOne>().distance;
 		player2distance = player2.GetComponent<AIcarBanger>().distance;
 		
 	}
