@@ -92,8 +92,8 @@ public class MobileShip4 : MonoBehaviour {
 		{
 			iconp1.SetActive(true);
 			loadbullet1.SetActive (true);
-			loadbullet1.SetActive (true);
-			loadbullet1.SetActive (true);
+			loadbullet2.SetActive (true);
+			loadbullet3.SetActive (true);
 			nobullets.enabled = false;
 			shoot = true;
 		}
