@@ -18,6 +18,15 @@ public class RaceTests : SceneTest
         }
     }
 
+    /// <summary>The level is asked for once the seconds have passed since the finish, not before.</summary>
+    static void LoadsAfter(int seconds, string level)
+    {
+        Host.Frame(0.25f, seconds * 4 - 2);
+        Assert.Null(Host.LevelAsked);
+        Host.Frame(0.25f, 2);
+        Assert.Equal(level, Host.LevelAsked);
+    }
+
     [Fact]
     public void StartProcedureCountsDownInEachStyle()
     {
@@ -202,10 +211,7 @@ public class RaceTests : SceneTest
         Assert.Equal(6, PlayerPrefs.GetInt("level"));
         Drive(race, race.player, 6);
         Assert.Equal("You are the 2016 European Champion!", race.progression.endofracetext.text);
-        Host.Frame(0.25f, 30);
-        Assert.Null(Host.LevelAsked);
-        Host.Frame(0.25f, 2);
-        Assert.Equal("BRITISH", Host.LevelAsked);
+        LoadsAfter(8, "BRITISH");
         Assert.Equal(3, PlayerPrefs.GetInt("European"));
 
         Host.NewScene();
@@ -214,10 +220,7 @@ public class RaceTests : SceneTest
         Drive(race, race.cars[0], 6);
         Drive(race, race.player, 6);
         Assert.Equal("Do you want the red/yellow checks? Go again.", race.progression.endofracetext.text);
-        Host.Frame(0.25f, 34);
-        Assert.Null(Host.LevelAsked);
-        Host.Frame(0.25f, 2);
-        Assert.Equal("Birmingham", Host.LevelAsked);
+        LoadsAfter(9, "Birmingham");
         Assert.Equal(3, PlayerPrefs.GetInt("European"));
     }
 
@@ -233,10 +236,7 @@ public class RaceTests : SceneTest
         RaceScene race = new RaceScene(circuit, 1);
         Drive(race, race.player, 6);
         Assert.Equal(message, race.progression.endofracetext.text);
-        Host.Frame(0.25f, seconds * 4 - 2);
-        Assert.Null(Host.LevelAsked);
-        Host.Frame(0.25f, 2);
-        Assert.Equal(level, Host.LevelAsked);
+        LoadsAfter(seconds, level);
         Assert.Equal((row, row), (PlayerPrefs.GetInt("Row"), PlayerPrefs.GetInt("Record")));
     }
 
