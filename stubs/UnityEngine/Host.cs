@@ -60,7 +60,7 @@ namespace UnityEngine
                 }
                 foreach (string message in new[] { "FixedUpdate", "Update" })
                     foreach (MonoBehaviour behaviour in scripts)
-                        if (Runs(behaviour))
+                        if (behaviour.started && Runs(behaviour))
                             Call(behaviour, message);
                 foreach (Coroutine coroutine in coroutines.ToList())
                     if (Time.timeSinceLevelLoad >= coroutine.resumeAt && coroutines.Contains(coroutine))
