@@ -50,7 +50,7 @@ namespace UnityEngine
 
         public void StopCoroutine(IEnumerator routine) => Host.coroutines.RemoveAll(c => c.routine == routine);
 
-        /// <summary>Stops only the coroutines started by name, and none are started so here.</summary>
+        /// <summary>Stops only the coroutines started by name, and none are started by name here.</summary>
         public void StopCoroutine(string methodName)
         {
         }
