@@ -6,14 +6,15 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The objects a career race scene holds, with their fields set as the scene sets them: the
-/// player's car, twelve AI cars, the track's markers with positions1F1 on the finish line, the
-/// graded start and the career progression. It also plays the physics of the track: a car driven
-/// round it meets the markers it passes.
+/// player's car, twelve AI cars, the track's markers with positions1F1 on a trigger of its own just
+/// after the finish line, the graded start and the career progression, with what the scene hides
+/// until the finish. It also plays the physics of the track: a car driven round it meets the
+/// markers it passes.
 /// </summary>
 public class RaceScene
 {
     /// <summary>Where each marker stands on a lap, in the order a lap meets them.</summary>
-    static readonly float[] markerAt = { 0.1f, 0.3f, 0.5f, 0.7f, 0.9f };
+    static readonly float[] markerAt = { 0.1f, 0.125f, 0.3f, 0.5f, 0.7f, 0.9f };
     const float TrackRadius = 100;
 
     public readonly GameObject player;
@@ -47,12 +48,11 @@ public class RaceScene
             cars[i].AddComponent<RespawnaidragforceFone>();
         }
 
-        markers = new[] { "finishline", "checkpoint", "Sector1", "Sector2", "Sector3" }
+        markers = new[] { "finishline", "Positions", "checkpoint", "Sector1", "Sector2", "Sector3" }
             .Select(tag => Part<Collider>(tag)).ToArray();
         foreach (Collider marker in markers)
             marker.gameObject.tag = marker.gameObject.name;
-        GameObject finishline = markers[0].gameObject;
-        positions = finishline.AddComponent<positions1F1>();
+        positions = markers[1].gameObject.AddComponent<positions1F1>();
         positions.p1position = Part<Text>("Position");
         for (int i = 0; i < cars.Length; i++)
             typeof(positions1F1).GetField("car" + (i + 1)).SetValue(positions, cars[i]);
@@ -64,10 +64,13 @@ public class RaceScene
         positions.lastlap = Sign("Last lap");
         positions.checkered = Sign("Checkered flag");
         positions.cheer = new GameObject("Cheer");
+        positions.cheer.SetActive(false);
         positions.finishcamera = Part<Camera>("Finish camera");
+        positions.finishcamera.enabled = false;
         positions.totallaps = totallaps;
 
         GameObject fireworks = new GameObject("Fireworks");
+        fireworks.SetActive(false);
         start = Part<startprocedure>("Start");
         start.timescreen = Part<Text>("Countdown");
         start.bleep = new GameObject("Bleep");
@@ -88,7 +91,7 @@ public class RaceScene
         progression.singleracewing = new GameObject("Single race wing");
         progression.playercarpos = player.transform;
         progression.superstarpos = new GameObject("Superstar grid").transform;
-        progression.positions = finishline;
+        progression.positions = positions.gameObject;
         progression.canvas = canvas;
         progression.fireworks = fireworks;
         progression.fakegui = new GameObject("Fake GUI");

@@ -8,13 +8,13 @@ public class RaceTests : SceneTest
 {
     const RigidbodyConstraints Frozen = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ;
 
-    /// <summary>Drives a car in fifths of a lap, two frames after each, so each marker counts before the next.</summary>
+    /// <summary>Drives a car at speed for some fifths of a lap: a hundredth of a lap a frame.</summary>
     static void Drive(RaceScene race, GameObject car, int fifths)
     {
-        for (int i = 0; i < fifths; i++)
+        for (int i = 0; i < fifths * 20; i++)
         {
-            race.Drive(car, 0.2f);
-            Host.Frame(0.25f, 2);
+            race.Drive(car, 0.01f);
+            Host.Frame(0.025f);
         }
     }
 
@@ -174,8 +174,9 @@ public class RaceTests : SceneTest
         RaceScene race = new RaceScene(1, 2);
         Host.Frame(0.25f);
         Assert.True(race.positions.togo2.gameObject.activeSelf);
-        Drive(race, race.cars[0], 11);
-        Host.Frame(0.25f);
+        Drive(race, race.cars[0], 10);
+        Assert.False(race.positions.cheer.activeSelf);
+        Drive(race, race.cars[0], 1);
         Assert.False(race.cars[0].GetComponent<AIcarF1>().enabled || race.cars[0].GetComponent<RespawnaidragforceFone>().enabled);
         Assert.True(race.positions.cheer.activeSelf);
         Drive(race, race.player, 6);
@@ -184,21 +185,25 @@ public class RaceTests : SceneTest
         Assert.Equal((false, true), (race.positions.togo2.gameObject.activeSelf, race.positions.lastlap.gameObject.activeSelf));
         Drive(race, race.player, 5);
         Host.Frame(0.25f);
-        Assert.True(race.positions.checkered.gameObject.activeSelf);
+        Assert.True(race.positions.checkered.gameObject.activeSelf && race.positions.finishcamera.enabled);
         Assert.Null(GameObject.Find("Canvas/CameraChange"));
         Assert.Equal(2.1f, race.player.rigidbody.drag);
         Assert.False(race.positions.first);
     }
 
     [Fact]
-    public void PositionsShowNothingOnTheFirstCrossingAndPlaceThePlayerBehindOnEqualLaps()
+    public void PositionsShowNothingOnTheFirstCrossingAndPlaceACarThatCrossedTheLineFirstAhead()
     {
-        RaceScene race = new RaceScene(1, 2);
-        Drive(race, race.player, 1);
-        Assert.Null(race.positions.p1position.text);
-        Drive(race, race.cars[0], 5);
-        Drive(race, race.player, 5);
-        Assert.Equal("Pos : 2", race.positions.p1position.text);
+        foreach ((int fifths, string place) in new[] { (6, "Pos : 2"), (5, "Pos : 1") })
+        {
+            Host.NewScene();
+            RaceScene race = new RaceScene(1, 2);
+            Drive(race, race.player, 1);
+            Assert.Null(race.positions.p1position.text);
+            Drive(race, race.cars[0], fifths);
+            Drive(race, race.player, 5);
+            Assert.Equal(place, race.positions.p1position.text);
+        }
     }
 
     [Fact]
@@ -210,7 +215,7 @@ public class RaceTests : SceneTest
         Assert.Equal("European Championship 2016 Race, 20 Laps", race.progression.endofracetext.text);
         Assert.Equal(6, PlayerPrefs.GetInt("level"));
         Drive(race, race.player, 6);
-        Assert.Equal("You are the 2016 European Champion!", race.progression.endofracetext.text);
+        Assert.Equal(("You are the 2016 European Champion!", true), (race.progression.endofracetext.text, race.progression.fireworks.activeSelf));
         LoadsAfter(8, "BRITISH");
         Assert.Equal(3, PlayerPrefs.GetInt("European"));
 
