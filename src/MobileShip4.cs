@@ -72,9 +72,9 @@ public class MobileShip4 : MonoBehaviour {
 		bonus = false;
 	}
 	
-	public void FixedUpdate () 
+	public void Update () 
 	{
-		// Inside FixedUpdate, Time.deltaTime is the fixed step.
+		// Touches are read once per frame, so each Began phase is seen exactly once.
 		shottimer += Time.deltaTime;
 		// Firing needs 0.15 s since the last shot; shottimer is zeroed on each shot.
 		if (shottimer >= .15) 

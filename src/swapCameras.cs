@@ -107,9 +107,9 @@ public class swapCameras : MonoBehaviour
 			wing.SetActive(true);
 		}
 		
-		// Wraps 5 back to 1 only after 5 seconds; before that a value of 5 is kept and no camera
-		// block matches it.
-		if(Cameranumber == 5 && Time.timeSinceLevelLoad > 5)
+		// Wraps any number past 4 back to 1 only after 5 seconds; before that it is kept and no
+		// camera block matches it.
+		if(Cameranumber >= 5 && Time.timeSinceLevelLoad > 5)
 		{
 			Cameranumber = 1;
 		}

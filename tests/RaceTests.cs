@@ -108,6 +108,15 @@ public class RaceTests : SceneTest
         Assert.Equal(new[] { true, false, false, false }, views.Select(view => view.gameObject.activeSelf));
         Assert.True(cameras.cpitmesh.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetFloat("camera"));
+
+        Host.NewScene();
+        PlayerPrefs.SetFloat("camera", 4);
+        cameras = Build<swapCameras>();
+        Host.Frame(1);
+        cameras.Camera();
+        cameras.Camera();
+        Host.Frame(1, 6);
+        Assert.True(cameras.CockpitCamera.gameObject.activeSelf);
     }
 
     [Fact]
