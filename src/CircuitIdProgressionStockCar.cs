@@ -592,7 +592,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack103 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Well done, 9 to go!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack103");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -614,7 +614,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack102 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Congratulations, this isn't going to be easy!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack102");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -636,7 +636,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack110 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Well done, that will be 3 wins!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack110");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -657,7 +657,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack104 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Keep going! That's 4 in a row!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack104");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -679,7 +679,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack105 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "5 wins... Feeling nervous?";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack105");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -701,7 +701,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack107 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "6 wins! Looking good!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack107");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -722,7 +722,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		IEnumerator winnertrack101 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Your fingers are twitching abit now! 7 wins!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack101");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -744,7 +744,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack108 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "8 Wins, 2 to go! Keep calm!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack108");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -766,7 +766,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack109 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "9 Wins! Good luck, one to go!";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack109");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -789,7 +789,7 @@ if (Time.timeSinceLevelLoad > 4) {
 	IEnumerator winnertrack106 (){
 		positions.collider.enabled = false;
 		endofracetext.text = "Amazing consistency, well done you have done it! 10 wins";
-		StopCoroutine ("loosertrack1");  
+		StopCoroutine ("loosertrack106");  
 		fireworks.SetActive(true);
 		yield return new WaitForSeconds(8f);
 		CarCollection.SetActive (false);
@@ -943,7 +943,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 999 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack999());				
+			StartCoroutine("loosertrack999");				
 		}
 
 		if(circuitid == 323 && leader && distance >= totaldistance){
@@ -951,7 +951,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 323 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack323());				
+			StartCoroutine("loosertrack323");				
 		}
 
 		if(circuitid == 1 && leader && distance >= totaldistance){
@@ -959,7 +959,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 1 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack1());				
+			StartCoroutine("loosertrack1");				
 		}
 		
 		if(circuitid == 2 && leader && distance >= totaldistance){
@@ -967,7 +967,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 2 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack2());				
+			StartCoroutine("loosertrack2");				
 		}
 		
 		if(circuitid == 3 && leader && distance >= totaldistance){
@@ -976,7 +976,7 @@ if (Time.timeSinceLevelLoad > 4) {
 
 		
 		if(circuitid == 3 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack3());				
+			StartCoroutine("loosertrack3");				
 		}
 		
 		if(circuitid == 4 && leader && distance >= totaldistance){
@@ -984,7 +984,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 4 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack4());				
+			StartCoroutine("loosertrack4");				
 		}
 		
 		if(circuitid == 5 && leader && distance >= totaldistance){
@@ -992,7 +992,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 5 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack5());				
+			StartCoroutine("loosertrack5");				
 		}
 		
 		if(circuitid == 6 && leader && distance >= totaldistance){
@@ -1000,7 +1000,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 6 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack6());				
+			StartCoroutine("loosertrack6");				
 		}
 		
 		if(circuitid == 7 && leader && distance >= totaldistance){
@@ -1008,7 +1008,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 7 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack7());				
+			StartCoroutine("loosertrack7");				
 		}
 		
 		if(circuitid == 8 && leader && distance >= totaldistance){
@@ -1016,7 +1016,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 8 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack8());				
+			StartCoroutine("loosertrack8");				
 		}
 		
 		if(circuitid == 9 && leader && distance >= totaldistance){
@@ -1024,7 +1024,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 9 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack9());				
+			StartCoroutine("loosertrack9");				
 		}
 		
 		if(circuitid == 10 && leader && distance >= totaldistance){
@@ -1032,7 +1032,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 10 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack10());				
+			StartCoroutine("loosertrack10");				
 		}
 
 
@@ -1041,7 +1041,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 103 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack103());				
+			StartCoroutine("loosertrack103");				
 		}
 
 		if(circuitid == 102 && leader && distance >= totaldistance){
@@ -1049,7 +1049,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 102 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack102());				
+			StartCoroutine("loosertrack102");				
 		}
 
 		if(circuitid == 110 && leader && distance >= totaldistance){
@@ -1057,7 +1057,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 110 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack110());				
+			StartCoroutine("loosertrack110");				
 		}
 
 		if(circuitid == 104 && leader && distance >= totaldistance){
@@ -1065,7 +1065,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 104 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack104());				
+			StartCoroutine("loosertrack104");				
 		}
 
 		if(circuitid == 105 && leader && distance >= totaldistance){
@@ -1073,7 +1073,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 105 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack105());				
+			StartCoroutine("loosertrack105");				
 		}
 
 		if(circuitid == 107 && leader && distance >= totaldistance){
@@ -1081,7 +1081,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 107 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack107());				
+			StartCoroutine("loosertrack107");				
 		}
 
 			if(circuitid == 101 && leader && distance >= totaldistance){
@@ -1089,7 +1089,7 @@ if (Time.timeSinceLevelLoad > 4) {
 			}
 			
 			if(circuitid == 101 && !leader && distance >= totaldistance){			
-				StartCoroutine(loosertrack101());				
+				StartCoroutine("loosertrack101");				
 			}
 
 			if(circuitid == 108 && leader && distance >= totaldistance){
@@ -1097,7 +1097,7 @@ if (Time.timeSinceLevelLoad > 4) {
 			}
 			
 			if(circuitid == 108 && !leader && distance >= totaldistance){			
-				StartCoroutine(loosertrack108());				
+				StartCoroutine("loosertrack108");				
 			}
 
 
@@ -1106,7 +1106,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 109 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack109());				
+			StartCoroutine("loosertrack109");				
 		}
 
 		if(circuitid == 106 && leader && distance >= totaldistance){
@@ -1114,7 +1114,7 @@ if (Time.timeSinceLevelLoad > 4) {
 		}
 		
 		if(circuitid == 106 && !leader && distance >= totaldistance){			
-			StartCoroutine(loosertrack106());				
+			StartCoroutine("loosertrack106");				
 		}
 		
 

@@ -97,12 +97,11 @@ public class MainMenuController : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Reloads both settings from PlayerPrefs with a default of 0, so unsaved keys give values no
-	/// branch in Update handles.
+	/// Reloads both settings from PlayerPrefs, defaulting to 2 as Start does.
 	/// </summary>
 	public void back() {
-		Controls1a = PlayerPrefs.GetFloat("controls");
-		Cameranumber = PlayerPrefs.GetFloat("camera");
+		Controls1a = PlayerPrefs.GetFloat("controls",2);
+		Cameranumber = PlayerPrefs.GetFloat("camera",2);
 		mainmenubuttons.SetActive (true);
 		sponsors.SetActive (true);
 		mainmenuobjects3d.SetActive (true);

@@ -1,5 +1,6 @@
 // Stands in for Unity's engine: components, behaviours and scripts with their coroutines.
 using System.Collections;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -40,25 +41,29 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Runs the routine up to its first wait; the host resumes it once the wait is over.</summary>
-        public void StartCoroutine(IEnumerator routine)
-        {
-            Coroutine coroutine = new Coroutine(routine);
-            Host.coroutines.Add(coroutine);
-            coroutine.Step();
-        }
+        public void StartCoroutine(IEnumerator routine) => Run(new Coroutine(routine));
+
+        /// <summary>Starts the script's coroutine method of that name; only these stop by name.</summary>
+        public void StartCoroutine(string methodName) =>
+            Run(new Coroutine((IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null)) { owner = this, name = methodName });
 
         public void StopCoroutine(IEnumerator routine) => Host.coroutines.RemoveAll(c => c.routine == routine);
 
-        /// <summary>Stops only the coroutines started by name, and none are started by name here.</summary>
-        public void StopCoroutine(string methodName)
+        public void StopCoroutine(string methodName) => Host.coroutines.RemoveAll(c => c.owner == this && c.name == methodName);
+
+        /// <summary>Runs the routine up to its first wait; the host resumes it once the wait is over.</summary>
+        void Run(Coroutine coroutine)
         {
+            Host.coroutines.Add(coroutine);
+            coroutine.Step();
         }
     }
 
     internal class Coroutine
     {
         internal readonly IEnumerator routine;
+        internal MonoBehaviour owner;
+        internal string name;
         internal float resumeAt;
 
         internal Coroutine(IEnumerator routine) => this.routine = routine;
