@@ -52,7 +52,7 @@ public class PositionOrderCBangersP1when2player: MonoBehaviour {
 		p1position.enabled = true;
 		yield return new WaitForSeconds(2);
 		p1position.enabled = false;
-		positionP1 = positionP1 - positionP1 + 1;
+		positionP1 = 1;
 	}
 
 	public void Update() {

@@ -40,7 +40,7 @@ public class PositionOrderCPlayer1when2player: MonoBehaviour {
 		p1position.enabled = true;
 		yield return new WaitForSeconds(2);
 		p1position.enabled = false;
-		positionP1 = positionP1 - positionP1 + 1;
+		positionP1 = 1;
 	}
 	
 	public void Update() {

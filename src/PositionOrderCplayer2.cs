@@ -39,7 +39,7 @@ public class PositionOrderCplayer2 : MonoBehaviour {
 		p2position.enabled = true;
 		yield return new WaitForSeconds(2);
 		p2position.enabled = false;
-		positionP2 = positionP2 - positionP2 + 1;
+		positionP2 = 1;
 	}
 	
 	public void Update() {
