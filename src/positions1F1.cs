@@ -327,8 +327,6 @@ public class positions1F1 : MonoBehaviour
 		// on the early crossings.
 		if (collider.tag == "Player" && playerlap > 2)
 		{						
-			List<CarInfo> l;
-
 			var list = new List<CarInfo>() {
 				new CarInfo(playerlap, player),
 				new CarInfo(car1lap, car1),
@@ -349,13 +347,12 @@ public class positions1F1 : MonoBehaviour
 			// OrderBy is stable and ascending, so the car with the most laps ends up last and cars
 			// on equal laps stay in list order, with the player first among them.
 			var sortedList = list.OrderBy(x => x.lap).ToList();						
-			l = sortedList;	
 		
 			// Counts down from 13 for each car ahead of the player in the sorted list; e.g. a
 			// player with the most laps in last place gets position 1.
-			positionP1 = l.Count;
+			positionP1 = sortedList.Count;
 
-			foreach (var car in l)
+			foreach (var car in sortedList)
 			{
 				if(car.Car == player)
 				{	
