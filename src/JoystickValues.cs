@@ -16,6 +16,6 @@ public class JoystickValues : MonoBehaviour {
 		// Looks the component up every frame; only the x field is filled, joysticky and vec are
 		// never written here.
 		jsScript = GetComponent<virtualjoystick>();
-		joystickx = jsScript.transform.GetComponent<virtualjoystick>().InputDirection;
+		joystickx = jsScript.InputDirection;
 	}
 }
